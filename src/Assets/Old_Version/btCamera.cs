@@ -72,10 +72,10 @@ public class btCamera : MonoBehaviour {
 	void OnMouseUp () {
 		transform.localScale = new Vector3(0.5f,0.5f,0);
 
-		StartCoroutine(StartedQuest());
+		StartCoroutine(ShowAdAfterScreenshot());
 	}
 
-	IEnumerator StartedQuest()
+	IEnumerator ShowAdAfterScreenshot()
 	{		
 		Time.timeScale = 1f;
 
